@@ -14,7 +14,7 @@ namespace Pix2Gallery2
 	/// </summary>
 	public class Elements2GalleryForm : System.Windows.Forms.Form
 	{
-		private ElementsInterface EleInter = new ElementsInterface();//instantiate elements interface
+		private PSE6Interface EleInter = new PSE6Interface();//instantiate elements interface
 		public int numFailed;
         /// <summary>
         /// Written on the upload worker thread through SetSuccessCallback. The UI thread reads it
@@ -161,7 +161,7 @@ namespace Pix2Gallery2
 			// The node's Name carries the album ID as text; Convert.ToUInt32 throws if it is not
 			// numeric.
 			albumIDArray[0] = Convert.ToUInt32(node.Name);//populate uint array with all albumIDs in}
-			EleInter.PopulatePhotoList(lvPhoto,albumIDArray);
+			EleInter.PopulatePhotoListFromAlbumImageList(lvPhoto,albumIDArray);
 		}
 
 		private void treeViewCollections_NodeMouseClick(object sender, System.Windows.Forms.TreeNodeMouseClickEventArgs e)
@@ -202,7 +202,7 @@ namespace Pix2Gallery2
 				if(ofSelectDatabase.ShowDialog()==DialogResult.OK)
 				{
 					EleInter.ConnectToPSEDB(ofSelectDatabase.FileName,G2int);//connect database using preferences stored in config file
-					EleInter.PopulateCollectionTree(tvCollections);
+					EleInter.PopulateCollectionTree(ref tvCollections);
 					EleInter.SetCollectionTreeIcons(tvCollections);					
 				}
 			}
@@ -267,7 +267,8 @@ namespace Pix2Gallery2
 			// The upload uses the album of the currently selected tree node. Node.Name must hold a
 			// numeric album ID.
 			albumIDArray[0] = Convert.ToUInt32(tvCollections.SelectedNode.Name);
-			EleInter.UpdateIconsAfterUpload(albumIDArray,tvCollections);//must update icons after uploaded to set/unset marker
+			EleInter.UpdateImageInfoAfterUploading();//must update icons after uploaded to set/unset marker
+			EleInter.SetCollectionTreeIcons(tvCollections);
 			this.Cursor = Cursors.Default;
 
 			toolStripProgressBarUpload.Visible = false;

@@ -47,6 +47,11 @@ namespace Pix2Gallery2
         
         private Gallery2Interface G2int;
 
+        /// <summary>
+        /// The image index PopulatePhotoListFromAlbumImageList gives a photo already in the gallery.
+        /// </summary>
+        public int pictureUploadedIndex = 3;
+
          private NameValueCollection AlbumImageList = new NameValueCollection(); 
 
          private ArrayList arlPSEAlbumId = new ArrayList();
@@ -111,6 +116,7 @@ namespace Pix2Gallery2
             }
 
             DBPath = "";
+            PSEConn.Close();
  
 }
 

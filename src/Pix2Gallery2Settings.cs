@@ -15,12 +15,12 @@ namespace Pix2Gallery2
 
         //set up array list for user settings
         private string m_defaultGalleryUrl;
-        private List<Gallery2Url> m_Gallery2Urls;
+        private List<Gallery2Url> m_Gallery2Urls = new List<Gallery2Url>();
         private bool uselongTitles;
         private bool uselongDescriptions;
         private bool uselongSummaries;
 
-        private List<PseField2Gallery2Field> m_PseField2Gallery2Fields;
+        private List<PseField2Gallery2Field> m_PseField2Gallery2Fields = new List<PseField2Gallery2Field>();
 
         private string m_PSE_DefaultUploadPictureSize;
         private bool m_PSE_DefaultConvertToJPG;
