@@ -65,6 +65,7 @@ namespace Pix2Gallery2
             this.buttonOK.TabIndex = 4;
             this.buttonOK.Text = "OK";
             this.buttonOK.UseVisualStyleBackColor = true;
+            this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
             // 
             // buttonCancel
             // 
@@ -95,7 +96,6 @@ namespace Pix2Gallery2
             this.Name = "AddAlbumForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Add Album";
-            this.Shown += new System.EventHandler(this.AddAlbumForm_Shown);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -17,13 +17,16 @@ namespace Pix2Gallery2
             this.G2int = G2int;
         }
 
-        private void AddAlbumForm_Shown(object sender, EventArgs e)
+        private void buttonOK_Click(object sender, EventArgs e)
         {
-            // The gallery root is the parent unless another album is chosen.
+            // The gallery root is the parent unless another album was chosen.
             if (treeViewAlbums.SelectedNode == null && treeViewAlbums.Nodes.Count > 0)
             {
                 treeViewAlbums.SelectedNode = treeViewAlbums.Nodes[0];
             }
+            // Mono forgets a TreeView's selection when the closing window destroys its handle,
+            // and UploadForm reads it after the dialog has closed, so the tree leaves the window.
+            this.Controls.Remove(treeViewAlbums);
         }
     }
 }

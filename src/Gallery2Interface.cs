@@ -358,10 +358,10 @@ namespace Pix2Gallery2
 		}
 		public string GetPicture(string albumName, string fileName, string fileUri) {
 			// Both paths go through GetFullPath so that ".." segments are resolved before the
-			// prefix checks. For example, an albumName of "..\\x" resolves beside the cache root,
+			// prefix checks. For example, an albumName of "../x" resolves beside the cache root,
 			// fails the StartsWith test and returns "" without downloading.
-			string cacheRoot = System.IO.Path.GetFullPath(System.IO.Path.GetTempPath() + "Pix2Gallery2\\Cache\\");
-			string albumPath = System.IO.Path.GetFullPath(cacheRoot + albumName + "\\");
+			string cacheRoot = System.IO.Path.GetFullPath(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Pix2Gallery2", "Cache") + System.IO.Path.DirectorySeparatorChar);
+			string albumPath = System.IO.Path.GetFullPath(cacheRoot + albumName + System.IO.Path.DirectorySeparatorChar);
 			if (!albumPath.StartsWith(cacheRoot, StringComparison.OrdinalIgnoreCase)) {
 				System.Diagnostics.Trace.WriteLine(">> Gallery2Interface.GetPicture album path outside cache: " + albumName);
 				return "";
@@ -391,7 +391,7 @@ namespace Pix2Gallery2
 		}
 		
 		public void CleanupCachedFiles() {
-			string directoryName = System.IO.Path.GetTempPath() + "Pix2Gallery2\\Cache\\";
+			string directoryName = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Pix2Gallery2", "Cache") + System.IO.Path.DirectorySeparatorChar;
 			System.IO.DirectoryInfo dirInfo = new System.IO.DirectoryInfo(directoryName);
 			if (!dirInfo.Exists) {
 				System.Diagnostics.Trace.WriteLine(">> Gallery2Interface.CleanupCachedFiles directory not found:" + directoryName);

@@ -95,7 +95,7 @@ namespace Pix2Gallery2
 
             // The copy keeps the source file name, so a later file with the same name replaces an
             // earlier copy.
-            newFilePath = Path.GetTempPath() + "Pix2Gallery2\\";
+            newFilePath = Path.Combine(Path.GetTempPath(), "Pix2Gallery2") + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(newFilePath);
             newFilePath += Path.GetFileName(filePath);
 

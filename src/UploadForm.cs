@@ -390,7 +390,6 @@ namespace Pix2Gallery2
             this.buttonUpload.Enabled = true;
             this.labelPictureSize.Enabled = true;
             this.comboBoxPictureSize.Enabled = true;
-            image.Dispose();
             imageHandler = null;
             return true;
         }
@@ -805,7 +804,8 @@ namespace Pix2Gallery2
 
                 string itemName = nvExistingPictures[itemNameTag];
                 string thumbName = nvExistingPictures[thumbNameTag];
-                string itemCaption = nvExistingPictures[itemCaptionTag];
+                // An empty caption comes as "image.caption.N=", which the reply parser drops.
+                string itemCaption = nvExistingPictures[itemCaptionTag] ?? "";
                 string itemTitle = nvExistingPictures[itemTitleTag];
                 string itemForceExtension = nvExistingPictures[itemForceExtensionTag];
 
