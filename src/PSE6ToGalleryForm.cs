@@ -282,7 +282,7 @@ namespace Pix2Gallery2
 
                 // Each upload runs on its own thread, but Join below blocks the UI thread until it
                 // ends, so uploads go one at a time and the window does not repaint meanwhile.
-                UploadFileThread ut = new UploadFileThread(album, title, filePath, fileName, summary, description, tmpInt, new SetSuccessCallback(SetSuccess));
+                UploadFileThread ut = new UploadFileThread(album, title, filePath, fileName, description, summary, tmpInt, new SetSuccessCallback(SetSuccess));
                 Thread UploadThread = new Thread(ut.ThreadProc);
                 UploadThread.Start();
                 toolStripStatusLabel.Text = "Uploading file " + Path.GetFileName(filePath) + " ";
