@@ -134,6 +134,7 @@ namespace Pix2Gallery2
             intSmartCollTopLevelId = GetTagId(strTNSmartColl, 0);
             intSmartCollFirstLevelId = GetTagId(intSmartCollTopLevelId, 0);
             intCollTopLevelId = GetTagId(strTNColl, 0);
+            intUserTopLevelId = GetTagId(strTNUserNS, 0);
 
             // The gallery album tree must be built before PopulateDtMediaAlbumInfo, which asks
             // gaBase whether each photo already exists in the gallery.
@@ -184,9 +185,8 @@ namespace Pix2Gallery2
             }
 
 
-            // intUserTopLevelId is first set here, after PopulategaBase has already copied it into
-            // gaBase.PSETagAlbumID, so on the first load that field holds whatever this field held
-            // before, 0 on a fresh instance.
+            // intUserTopLevelId was loaded with the other ids above, before PopulategaBase copied it
+            // into gaBase.PSETagAlbumID; this lookup also fills dtTag1.
             intUserTopLevelId = GetTagId(strTNUserNS, 0, ref dtTag1);
             int intPSEUserCollTagId;
             // dtPSECollTag1 is replaced by GetTagId with the first child rows under the user
@@ -374,8 +374,10 @@ namespace Pix2Gallery2
                 switch (existsInGallery)
                 {
                     case "True":
-                        newItem.ImageIndex = 3;
+                        // Unchecked before the icon is set, since the windows refuse check
+                        // changes on a photo that already shows as uploaded.
                         newItem.Checked = false;
+                        newItem.ImageIndex = 3;
                         break;
                     case "False":
                         newItem.ImageIndex = 1;
