@@ -185,9 +185,6 @@ namespace Pix2Gallery2
             }
 
 
-            // intUserTopLevelId was loaded with the other ids above, before PopulategaBase copied it
-            // into gaBase.PSETagAlbumID; this lookup also fills dtTag1.
-            intUserTopLevelId = GetTagId(strTNUserNS, 0, ref dtTag1);
             int intPSEUserCollTagId;
             // dtPSECollTag1 is replaced by GetTagId with the first child rows under the user
             // namespace; ProcessPSEAlbum then processes those rows.

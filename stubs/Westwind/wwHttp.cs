@@ -103,12 +103,14 @@ namespace Westwind.Tools.Http
             }
             catch (Exception ex)
             {
-                ClearPostData();
                 Error = true;
                 ErrorMsg = ex.Message;
                 return null;
             }
-            ClearPostData();
+            finally
+            {
+                ClearPostData();
+            }
 
             try
             {
