@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace Pix2Gallery2
 {
     /// <summary>
-    /// Edits a copy of the gallery list; only OK puts it into pix2gallery2Settings.Gallery2Urls,
-    /// whose setter marks the settings to be saved.
+    /// Edits a copy of the gallery list; only OK puts it into pix2gallery2Settings.Gallery2Urls
+    /// and saves the settings.
     /// </summary>
     public partial class OptionsForm : Form
     {
@@ -96,6 +96,11 @@ namespace Pix2Gallery2
         private void buttonOK_Click(object sender, EventArgs e)
         {
             pix2gallery2Settings.Gallery2Urls = gallery2Urls;
+            pix2gallery2Settings.SaveGallerySettings();
+            if (pix2gallery2Settings.lastErrorMessage != "")
+            {
+                MessageBox.Show("Error: " + pix2gallery2Settings.lastErrorMessage);
+            }
             this.DialogResult = DialogResult.OK;
             this.Close();
         }

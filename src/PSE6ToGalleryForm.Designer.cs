@@ -410,6 +410,7 @@ namespace Pix2Gallery2
             this.ToolTip.SetToolTip(this.dateTimePickerFilterRecent, "Select earliest date to include in \"Last 6 Months\" collection");
             this.dateTimePickerFilterRecent.Value = new System.DateTime(2008, 9, 22, 0, 0, 0, 0);
             this.dateTimePickerFilterRecent.CloseUp += new System.EventHandler(this.dateTimePickerFilterRecent_CloseUp);
+            this.dateTimePickerFilterRecent.ValueChanged += new System.EventHandler(this.dateTimePickerFilterRecent_CloseUp);
             // 
             // ckbConvertToJPG
             // 

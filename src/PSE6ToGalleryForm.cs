@@ -28,8 +28,8 @@ namespace Pix2Gallery2
         {
             InitializeComponent();
 
-            // Setting Value does not raise CloseUp, so StartOfRecentPeriod changes only when the
-            // drop-down closes.
+            // Setting Value raises ValueChanged, which filters the still empty photo list. A date the
+            // user chooses is applied on ValueChanged too, as Mono's DateTimePicker raises no CloseUp.
             dateTimePickerFilterRecent.Value = StartOfRecentPeriod;
         }
 

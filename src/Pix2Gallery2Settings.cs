@@ -119,7 +119,7 @@ namespace Pix2Gallery2
                     xmlSerializer = new XmlSerializer(typeof(Pix2Gallery2Settings));
 
                     // The false argument overwrites any existing file rather than appending to it.
-                    writer = new System.IO.StreamWriter(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Pix2Gallery2.config", false);
+                    writer = new System.IO.StreamWriter(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Pix2Gallery2.config"), false);
 
                     xmlSerializer.Serialize(writer, this);
                 }
@@ -139,6 +139,20 @@ namespace Pix2Gallery2
         }
 
         /// <summary>
+        /// Saves this instance's gallery list and chosen gallery over the settings as the file holds
+        /// them now, so what another window saved meanwhile (catalog, Elements options) is kept.
+        /// </summary>
+        public bool SaveGallerySettings()
+        {
+            List<Gallery2Url> gallery2Urls = m_Gallery2Urls;
+            string defaultGalleryUrl = m_defaultGalleryUrl;
+            LoadAppSettings();
+            m_Gallery2Urls = gallery2Urls;
+            m_defaultGalleryUrl = defaultGalleryUrl;
+            return SaveAppSettings();
+        }
+
+        /// <summary>
         /// Returns false both when the file is missing and when reading fails; only a failure sets
         /// lastErrorMessage.
         /// </summary>
@@ -154,7 +168,7 @@ namespace Pix2Gallery2
                 // Create an XmlSerializer for the settings type.
                 xmlSerializer = new XmlSerializer(typeof(Pix2Gallery2Settings));
 
-                System.IO.FileInfo fileToLoad = new System.IO.FileInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Pix2Gallery2.config");
+                System.IO.FileInfo fileToLoad = new System.IO.FileInfo(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Pix2Gallery2.config"));
                 if (fileToLoad.Exists)
                 {
                     fsLoad = fileToLoad.OpenRead();

@@ -319,7 +319,8 @@ namespace Pix2Gallery2
         /// </summary>
         private void listViewPix_AfterLabelEdit(object sender, LabelEditEventArgs e)
         {
-            if (listViewPix.Items[e.Item].Selected)
+            // Label is null when the edit is cancelled, which leaves the caption as it was.
+            if (e.Label != null && listViewPix.Items[e.Item].Selected)
             {
                 textBoxCaption.Text = e.Label;
             }
@@ -416,7 +417,7 @@ namespace Pix2Gallery2
         [SuppressMessage("Microsoft.Globalization", "CA1300:SpecifyMessageBoxOptions", MessageId = "System.Windows.Forms.MessageBox.Show(System.Windows.Forms.IWin32Window,System.String,System.String,System.Windows.Forms.MessageBoxButtons,System.Windows.Forms.MessageBoxIcon,System.Windows.Forms.MessageBoxDefaultButton,System.Windows.Forms.MessageBoxOptions)")]
         private void UploadForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            pix2gallery2Settings.SaveAppSettings();
+            pix2gallery2Settings.SaveGallerySettings();
             if (pix2gallery2Settings.lastErrorMessage != "")
             {
                 MessageBox.Show("Error: " + pix2gallery2Settings.lastErrorMessage);
@@ -450,8 +451,10 @@ namespace Pix2Gallery2
             {
                 // if already downloaded and we changed albums, then remove existing thumbnails before continuing
                 Regex removeRegex = new Regex(@"<Existing>\w*.\w*</Existing>", RegexOptions.Compiled);
-                foreach (ListViewItem item in listViewPix.Items)
+                // Backwards, so a removal does not skip the item after it.
+                for (int i = listViewPix.Items.Count - 1; i >= 0; i--)
                 {
+                    ListViewItem item = listViewPix.Items[i];
                     if (removeRegex.IsMatch(item.ImageKey))
                     {
                         item.Remove();

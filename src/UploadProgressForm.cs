@@ -11,5 +11,16 @@ namespace Pix2Gallery2
         {
             InitializeComponent();
         }
+
+        /// <summary>
+        /// The form lives on the upload thread, which runs no message loop, so under Mono the
+        /// labels are painted only when updated here.
+        /// </summary>
+        public override void Refresh()
+        {
+            base.Refresh();
+            labelFilename.Update();
+            labelProgressText.Update();
+        }
     }
 }

@@ -39,7 +39,8 @@ namespace Pix2Gallery2.Tests
         [Fact]
         public void SavedSettingsComeBackInANewInstance()
         {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", TempDir());
+            string configDir = TempDir();
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configDir);
             Pix2Gallery2Settings settings = new Pix2Gallery2Settings();
             Assert.False(settings.LoadAppSettings());
             Gallery2Url url = new Gallery2Url();
@@ -53,11 +54,20 @@ namespace Pix2Gallery2.Tests
             settings.PSE_HideInstructionsOnStartup = true;
             settings.SaveAppSettings();
             Assert.Equal("", settings.lastErrorMessage);
+            Assert.True(File.Exists(Path.Combine(configDir, "Pix2Gallery2.config")));
+
+            // An Elements window saves the catalog; the main window's later save keeps it.
+            Pix2Gallery2Settings elements = new Pix2Gallery2Settings();
+            elements.LoadAppSettings();
+            elements.DefaultPSEdb = "/photos/catalog.psedb";
+            elements.SaveAppSettings();
+            settings.SaveGallerySettings();
 
             Pix2Gallery2Settings loaded = new Pix2Gallery2Settings();
             Assert.True(loaded.LoadAppSettings());
             Assert.Equal("Home", loaded.DefaultGalleryUrl);
             Assert.Equal("2", loaded.PSE_DefaultUploadPictureSize);
+            Assert.Equal("/photos/catalog.psedb", loaded.DefaultPSEdb);
             Assert.True(loaded.PSE_HideInstructionsOnStartup);
             Assert.Single(loaded.Gallery2Urls);
             Assert.Equal("http://127.0.0.1:1/gallery2", loaded.Gallery2Urls[0].m_GalleryUrl);
