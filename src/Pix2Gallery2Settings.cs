@@ -144,6 +144,11 @@ namespace Pix2Gallery2
         /// </summary>
         public bool SaveGallerySettings()
         {
+            // SaveAppSettings would write nothing, so the file need not be read either.
+            if (!appSettingsChanged)
+            {
+                return false;
+            }
             List<Gallery2Url> gallery2Urls = m_Gallery2Urls;
             string defaultGalleryUrl = m_defaultGalleryUrl;
             LoadAppSettings();
