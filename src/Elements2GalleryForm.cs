@@ -201,9 +201,14 @@ namespace Pix2Gallery2
 			{
 				if(ofSelectDatabase.ShowDialog()==DialogResult.OK)
 				{
-					EleInter.ConnectToPSEDB(ofSelectDatabase.FileName,G2int);//connect database using preferences stored in config file
-					EleInter.PopulateCollectionTree(ref tvCollections);
-					EleInter.SetCollectionTreeIcons(tvCollections);					
+					// The catalog shown so far goes, whether or not the new one opens.
+					tvCollections.Nodes.Clear();
+					lvPhoto.Items.Clear();
+					if (EleInter.ConnectToPSEDB(ofSelectDatabase.FileName,G2int))//connect database using preferences stored in config file
+					{
+						EleInter.PopulateCollectionTree(ref tvCollections);
+						EleInter.SetCollectionTreeIcons(tvCollections);
+					}
 				}
 			}
 			catch(OutOfMemoryException)
@@ -234,7 +239,13 @@ namespace Pix2Gallery2
 				String FilePath = lvPhoto.SelectedItems[0].SubItems[2].Text.ToString();//get path to pz
 				try
 				{
+					// The previous preview is let go once replaced, as it keeps its file open.
+					Image previousImage = picPhotoPreview.Image;
 					picPhotoPreview.Image = Image.FromFile(FilePath);
+					if (previousImage != null)
+					{
+						previousImage.Dispose();
+					}
 				}
 				catch
 				{
@@ -313,6 +324,10 @@ namespace Pix2Gallery2
 			int DescriptionType = 0;//none
 			pix2gallery2Settings = new Pix2Gallery2Settings();
 			pix2gallery2Settings.LoadAppSettings();
+			// Each field is read from the catalog only when a gallery field takes it.
+			includeComment = (CaptionType == 1 || SummaryType == 1 || DescriptionType == 1);
+			includeTags = (CaptionType == 2 || SummaryType == 2 || DescriptionType == 2);
+			includeStars = (CaptionType == 3 || SummaryType == 3 || DescriptionType == 3);
 			foreach(ListViewItem lvitem in lvPhoto.CheckedItems)	
             {                           			
                 int statusIndex = lvitem.ImageIndex;
@@ -949,7 +964,7 @@ namespace Pix2Gallery2
 			// 
 			this.toolStripStatusLabel.Name = "toolStripStatusLabel";
 			this.toolStripStatusLabel.Size = new System.Drawing.Size(0, 17);
-			this.toolStripStatusLabel.TextDirection = System.Windows.Forms.ToolStripTextDirection.Vertical90;
+			this.toolStripStatusLabel.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
 			// 
 			// toolStripProgressBarUpload
 			// 

@@ -18,7 +18,7 @@ namespace Pix2Gallery2
 	public class Gallery2Interface {
 		static private CookieContainer reqLoginCookieContainer = new CookieContainer();
 		static private NameValueCollection nvColl = new NameValueCollection();
-		static private Uri g2URL;
+		private Uri g2URL;
 		static private HttpWebRequest g2WR;
 		static private int uploadChunk = 16384;
 
@@ -524,6 +524,9 @@ namespace Pix2Gallery2
 				System.Diagnostics.Trace.WriteLine(">> ResponseHeaders:");
 				System.Diagnostics.Trace.Write(loHttp.WebResponse.Headers.ToString());
 				int iPropertyCount = SetPropertyPairs(readStream);
+				if (readStream != null) {
+					readStream.Close();
+				}
 				System.Diagnostics.Trace.WriteLine(">> Number properties received 1 is " + iPropertyCount);
 			}
 			return;
@@ -553,6 +556,7 @@ namespace Pix2Gallery2
 				System.Diagnostics.Trace.WriteLine(">> ResponseHeaders:");
 				System.Diagnostics.Trace.Write(loHttp.WebResponse.Headers.ToString());
 				int iPropertyCount = SetPropertyPairs(readStream);
+				readStream.Close();
 				System.Diagnostics.Trace.WriteLine("\r\n>>>> Number properties received 2 is " + iPropertyCount + "\r\n");
 				// Only a missing status fails here. A present but non-zero status still returns
 				// true, and each caller checks nvColl["status"] == "0" itself.
@@ -663,6 +667,7 @@ namespace Pix2Gallery2
 				// This result is not checked, so a reply without a status ends with the caller
 				// reading a null nvColl["status"] and returning false.
 				int iPropertyCount = SetPropertyPairs(readStream);
+				readStream.Close();
 				System.Diagnostics.Trace.WriteLine("\r\n>>>> Number properties received 3 is " + iPropertyCount + "\r\n");
 			}
 			return true;
@@ -680,7 +685,7 @@ namespace Pix2Gallery2
 			Uri reqURL = new Uri(g2URL.ToString() + gallery_file);
 			g2WR = (HttpWebRequest) WebRequest.Create(reqURL);
 			g2WR.Method = "POST";
-			g2WR.ContentType = "multiform/form-data";
+			g2WR.ContentType = "application/x-www-form-urlencoded";
 			g2WR.ContentLength = buffer.Length; 
 			g2WR.AllowWriteStreamBuffering = true;
 			g2WR.AllowAutoRedirect = true;

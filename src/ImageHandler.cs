@@ -33,6 +33,7 @@ namespace Pix2Gallery2
             if (origBitmap.Width < maxWidth && origBitmap.Height < maxHeight)
             {
                 // no resize necessary
+                origBitmap.Dispose();
                 return filePath;
             }
 
@@ -90,6 +91,7 @@ namespace Pix2Gallery2
                 Trace.WriteLine("ImageHandler.ResizePicture_ConstantAspectRatio error for " + filePath);
                 Trace.WriteLine("origWidth = " + origBitmap.Width + " newWidth = " + newWidth + " maxWidth = " + maxWidth);
                 Trace.WriteLine("origHeight = " + origBitmap.Height + " newHeight = " + newHeight + " maxHeight = " + maxHeight);
+                origBitmap.Dispose();
                 return filePath;
             }
 
@@ -127,6 +129,8 @@ namespace Pix2Gallery2
                 newBitmap.Save(newFilePath, System.Drawing.Imaging.ImageFormat.Jpeg);
 
             origBitmap.Dispose();
+            graphicsHandle.Dispose();
+            newBitmap.Dispose();
 
             return newFilePath;
         }
@@ -179,6 +183,8 @@ namespace Pix2Gallery2
             graphicsHandle.FillRectangle(System.Drawing.Brushes.White, 0, 0, thumbSize, thumbSize);
             // Only the square r is drawn, stretched onto the thumbSize square.
             graphicsHandle.DrawImage(srcImage, dstRect, r, GraphicsUnit.Pixel);
+            graphicsHandle.Dispose();
+            srcImage.Dispose();
 
             return destImage;
         }

@@ -90,12 +90,18 @@ namespace Pix2Gallery2
              }
          }
 
-		public void ConnectToPSEDB(string DBPath, Gallery2Interface g2Int)
+		/// <summary>
+		/// Returns false when the catalog could not be opened; the caller then loads nothing.
+		/// </summary>
+		public bool ConnectToPSEDB(string DBPath, Gallery2Interface g2Int)
 		{
+            bool connected = true;
 
             this.DBPath = DBPath;
             try
             {
+                // A catalog still open is closed first, so the new one replaces it.
+                PSEConn.Close();
                 PSEConn.ConnectionString = string.Format("Data Source={0}", DBPath);
                 PSEConn.Open();
 
@@ -104,8 +110,10 @@ namespace Pix2Gallery2
             {
                 MessageBox.Show("Error while connecting to database: " + DBPath + "  Exception: " + ex.Message);
                 Trace.WriteLine("Error in ConnectToPSEDB while connecting to database: >" + DBPath + "<  Exception: " + ex.Message);
+                connected = false;
             }
             G2int = g2Int;
+            return connected;
 		}
 
 		public void DisconnectFromPSEDB()
@@ -575,7 +583,7 @@ namespace Pix2Gallery2
             TreeNode tnAlbumCurrent = tvColl.SelectedNode;
             // The album list is a flat set of numbered keys: album_count, then album.name.N,
             // album.parent.N and album.title.N for N from 1 to album_count.
-            NameValueCollection nvGallery2AlbumListNew = new NameValueCollection(G2int.GetAlbumList());
+            NameValueCollection nvGallery2AlbumListNew = new NameValueCollection(G2int.GetAlbumList() ?? new NameValueCollection());
             Console.WriteLine("album_count: " + nvGallery2AlbumListNew["album_count"]);
          
             int intAlbumCount;
@@ -707,7 +715,7 @@ namespace Pix2Gallery2
                  
 
                 // The list is fetched again so the new album's id can be read by parent and title.
-                NameValueCollection nvGallery2AlbumListNew = new NameValueCollection(G2int.GetAlbumList());
+                NameValueCollection nvGallery2AlbumListNew = new NameValueCollection(G2int.GetAlbumList() ?? new NameValueCollection());
 
                 intAlbumCount = Convert.ToInt32(nvGallery2AlbumListNew["album_count"]);
 
@@ -1387,7 +1395,9 @@ namespace Pix2Gallery2
 
         gaBase = new GalleryAlbum();
 
-        NameValueCollection nvGallery2AlbumListNew = new NameValueCollection(G2int.GetAlbumList());
+        // A failed fetch gives an empty list, so no root is found and
+        // PopulateGalleryAlbumSubAlbums reports the failure.
+        NameValueCollection nvGallery2AlbumListNew = new NameValueCollection(G2int.GetAlbumList() ?? new NameValueCollection());
  
         int intAlbumCount;
 

@@ -124,21 +124,31 @@ namespace Pix2Gallery2
         {
             try
             {
-                // A saved path is used without asking; only a path picked in the dialog is saved.
+                // A saved path is used without asking; only a path picked in the dialog, and
+                // opened, is saved. The tree is loaded only from a catalog that opened.
+                bool connected = false;
                 if (!(pix2gallery2Settings.DefaultPSEdb is null))
                 {
                     // G2int is null until SetG2Int is called, and Load calls this method, so
                     // SetG2Int must run before the form is shown.
-                    EleInter.ConnectToPSEDB(pix2gallery2Settings.DefaultPSEdb, G2int);
+                    connected = EleInter.ConnectToPSEDB(pix2gallery2Settings.DefaultPSEdb, G2int);
                 }
                 else if (ofSelectDatabase.ShowDialog() == DialogResult.OK)
                 {
-                    EleInter.ConnectToPSEDB(ofSelectDatabase.FileName, G2int);
-                    pix2gallery2Settings.DefaultPSEdb = ofSelectDatabase.FileName;
-                    pix2gallery2Settings.SaveAppSettings();
+                    connected = EleInter.ConnectToPSEDB(ofSelectDatabase.FileName, G2int);
+                    if (connected)
+                    {
+                        pix2gallery2Settings.DefaultPSEdb = ofSelectDatabase.FileName;
+                        pix2gallery2Settings.SaveAppSettings();
+                    }
                 }
-                EleInter.PopulateCollectionTree(ref tvCollections);
-                EleInter.SetCollectionTreeIcons(tvCollections);
+                if (connected)
+                {
+                    tvCollections.Nodes.Clear();
+                    lvPhoto.Items.Clear();
+                    EleInter.PopulateCollectionTree(ref tvCollections);
+                    EleInter.SetCollectionTreeIcons(tvCollections);
+                }
             }
             catch (OutOfMemoryException)
             {
@@ -161,8 +171,14 @@ namespace Pix2Gallery2
                 string filePath = lvPhoto.SelectedItems[0].SubItems[2].Text.ToString();
                 try
                 {
-                    // Image.FromFile keeps the file open for as long as the Image is alive.
+                    // Image.FromFile keeps the file open for as long as the Image is alive, so the
+                    // previous preview is let go once replaced.
+                    Image previousImage = picPhotoPreview.Image;
                     picPhotoPreview.Image = System.Drawing.Image.FromFile(filePath);
+                    if (previousImage != null)
+                    {
+                        previousImage.Dispose();
+                    }
 
                     // Settings are re-read on every selection, so mapping changes made while this
                     // form is open are used.
@@ -438,7 +454,11 @@ namespace Pix2Gallery2
                 string stars = lvPhoto.Items[i].SubItems[4].ToString();
 
                 // Stars come from column 4; a value outside 0 to 5 leaves the check state as it
-                // was.
+                // was, and so does an uploaded photo.
+                if (lvPhoto.Items[i].ImageIndex == EleInter.pictureUploadedIndex)
+                {
+                    continue;
+                }
                 int starsInt = Convert.ToInt16(lvPhoto.Items[i].SubItems[4].Text.ToString());
                 switch (starsInt)
                 {
@@ -569,12 +589,12 @@ namespace Pix2Gallery2
             for (int i = 0; i < itemCount; i++)
             {
                 // Parsed with the current culture; a photo dated on the start date or later is
-                // checked.
+                // checked, unless it is already uploaded.
                 if (Convert.ToDateTime(lvPhoto.Items[i].SubItems[5].Text) < StartOfRecentPeriod)
                 {
                     lvPhoto.Items[i].Checked = false;
                 }
-                else
+                else if (lvPhoto.Items[i].ImageIndex != EleInter.pictureUploadedIndex)
                 {
                     lvPhoto.Items[i].Checked = true;
                 }
@@ -583,8 +603,8 @@ namespace Pix2Gallery2
 
         private void lvPhoto_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            // ItemCheck also fires when code sets Checked, so the date and star loops raise this
-            // box for each uploaded photo they try to check.
+            // ItemCheck also fires when code sets Checked; the date and star loops leave uploaded
+            // photos alone, so the box answers the user's own clicks.
             if (lvPhoto.Items[e.Index].ImageIndex == EleInter.pictureUploadedIndex)
             {
                 StringBuilder message = new StringBuilder();

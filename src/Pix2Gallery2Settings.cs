@@ -54,26 +54,22 @@ namespace Pix2Gallery2
             set { if (value != m_defaultPSEdb) { m_defaultPSEdb = value; appSettingsChanged = true; } }
         }
 
-        /// <summary>
-        /// These three setters do not set appSettingsChanged, so changing only them is not saved by
-        /// SaveAppSettings.
-        /// </summary>
         public bool UseLongTitles
         {
             get { return uselongTitles; }
-            set { uselongTitles = value; }
+            set { if (value != uselongTitles) { uselongTitles = value; appSettingsChanged = true; } }
         }
 
         public bool UseLongDescriptions
         {
             get { return uselongDescriptions; }
-            set { uselongDescriptions = value; }
+            set { if (value != uselongDescriptions) { uselongDescriptions = value; appSettingsChanged = true; } }
         }
 
         public bool UseLongSummaries
         {
             get { return uselongSummaries; }
-            set { uselongSummaries = value; }
+            set { if (value != uselongSummaries) { uselongSummaries = value; appSettingsChanged = true; } }
         }
 
         public string PSE_DefaultUploadPictureSize

@@ -450,7 +450,7 @@ namespace Pix2Gallery2
             if (downloadedExisting == true)
             {
                 // if already downloaded and we changed albums, then remove existing thumbnails before continuing
-                Regex removeRegex = new Regex(@"<Existing>\w*.\w*</Existing>", RegexOptions.Compiled);
+                Regex removeRegex = new Regex(@"<Existing>.*</Existing>", RegexOptions.Compiled);
                 // Backwards, so a removal does not skip the item after it.
                 for (int i = listViewPix.Items.Count - 1; i >= 0; i--)
                 {
@@ -461,8 +461,9 @@ namespace Pix2Gallery2
                     }
                 }
 
-                // Cleared so this removal runs once per download and FormClosed skips cleanup
-                // until the next download.
+                // Their cached files go with them. Cleared so this removal runs once per download
+                // and FormClosed skips cleanup until the next download.
+                G2int.CleanupCachedFiles();
                 downloadedExisting = false;
                 this.toolStripStatusLabel.Text = "";
                 this.statusStrip.Refresh();

@@ -1,6 +1,7 @@
 using System;
 using System.Data.SQLite;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Pix2Gallery2;
 using Xunit;
@@ -49,6 +50,55 @@ namespace Pix2Gallery2.Tests
             pse.PopulateCollectionTree(ref tree);
             pse.SetCollectionTreeIcons(tree);
             return pse;
+        }
+
+        internal static T GetField<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        internal static void SetField(object target, string name, object value)
+        {
+            target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
+        }
+
+        internal static object Call(object target, string name, params object[] args)
+        {
+            foreach (MethodInfo method in target.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance))
+            {
+                if (method.Name == name && method.GetParameters().Length == args.Length)
+                {
+                    return method.Invoke(target, args);
+                }
+            }
+            throw new MissingMethodException(name);
+        }
+
+        /// <summary>
+        /// Runs the action, closing each message box it opens, and returns how many there were.
+        /// </summary>
+        internal static int CountMessageBoxes(Action action)
+        {
+            int count = 0;
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        if (form.GetType().Name == "MessageBoxForm")
+                        {
+                            count++;
+                            form.Close();
+                            break;
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return count;
         }
 
         private static ListView List(PSE6Interface pse, uint album)
@@ -130,6 +180,93 @@ namespace Pix2Gallery2.Tests
 
             // A tag right under its category is named alone; a deeper one gets its path.
             Assert.Equal("(Places,France,Paris),", pse.GetPSE2G2Fields(6, settings)[1]);
+            pse.DisconnectFromPSEDB();
+        }
+
+        [Fact]
+        public void ASecondCatalogReplacesTheFirstAndAFailedOneLoadsNothing()
+        {
+            TreeView tree = null;
+            PSE6Interface pse = Open(ref tree);
+            string second = Path.Combine(SettingsAndImageTests.TempDir(), "second.psedb");
+            File.Copy(catalog, second);
+            using (SQLiteConnection conn = new SQLiteConnection("Data Source=" + second))
+            {
+                conn.Open();
+                new SQLiteCommand("UPDATE tag_table SET name = 'Holiday' WHERE id = 10", conn).ExecuteNonQuery();
+            }
+            Assert.Equal(0, CountMessageBoxes(delegate { Assert.True(pse.ConnectToPSEDB(second, g2)); }));
+            tree = new TreeView();
+            pse.PopulateCollectionTree(ref tree);
+            Assert.Equal("Holiday", tree.Nodes[1].Text);
+
+            Assert.Equal(1, CountMessageBoxes(delegate { Assert.False(pse.ConnectToPSEDB(Path.Combine(second, "no", "catalog.psedb"), g2)); }));
+            pse.DisconnectFromPSEDB();
+        }
+
+        [Fact]
+        public void AnUnreachableGalleryStillLoadsTheTree()
+        {
+            server.Stop();
+            TreeView tree = null;
+            PSE6Interface pse = null;
+            Assert.Equal(1, CountMessageBoxes(delegate { pse = Open(ref tree); }));
+            Assert.Equal(6, tree.Nodes.Count);
+            Assert.Equal(1, List(pse, 10).Items[0].ImageIndex);
+            pse.DisconnectFromPSEDB();
+        }
+
+        [Fact]
+        public void Elements6UploadSendsTheMappedFieldsAndLeavesUploadedPhotosUnchecked()
+        {
+            string configDir = SettingsAndImageTests.TempDir();
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configDir);
+            Pix2Gallery2Settings settings = new Pix2Gallery2Settings();
+            settings.DefaultPSEdb = catalog;
+            settings.PSE_HideInstructionsOnStartup = true;
+            settings.PseField2Gallery2Fields.Add(Field("2", "tiff:ImageDescription", "TITLE"));
+            settings.PseField2Gallery2Fields.Add(Field("-75", "All Tags", "SUMMARY"));
+            settings.PseField2Gallery2Fields.Add(Field("3", "album:notes", "DESCRIPTION"));
+            settings.SaveAppSettings();
+
+            PSE6ToGalleryForm form = new PSE6ToGalleryForm();
+            form.SetG2Int(g2);
+            form.Show();
+            TreeView tree = GetField<TreeView>(form, "tvCollections");
+            ListView list = GetField<ListView>(form, "lvPhoto");
+            tree.SelectedNode = tree.Nodes[1];
+            Call(form, "treeViewCollections_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(tree.Nodes[1], MouseButtons.Left, 1, 0, 0));
+            Assert.True(list.Items[0].Checked);
+
+            Assert.Equal(0, CountMessageBoxes(delegate { Call(form, "btnUploadSelected_Click", form, EventArgs.Empty); }));
+            Assert.Single(server.Items);
+            Assert.Equal("1.jpg", server.Items[0].Title);
+            Assert.Equal("Sunset at the beach", server.Items[0].Caption);
+            Assert.Equal("(People,Anna)", server.Items[0].Summary);
+            Assert.Equal("Warm evening", server.Items[0].Description);
+            Assert.Equal(3, list.Items[0].ImageIndex);
+            Assert.False(list.Items[0].Checked);
+            form.Close();
+        }
+
+        [Fact]
+        public void Elements5UploadSendsTheCatalogCaption()
+        {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", SettingsAndImageTests.TempDir());
+            Elements2GalleryForm form = new Elements2GalleryForm();
+            form.SetG2Int(g2);
+            PSE6Interface pse = GetField<PSE6Interface>(form, "EleInter");
+            TreeView tree = GetField<TreeView>(form, "tvCollections");
+            ListView list = GetField<ListView>(form, "lvPhoto");
+            pse.ConnectToPSEDB(catalog, g2);
+            pse.PopulateCollectionTree(ref tree);
+            tree.SelectedNode = tree.Nodes[1];
+            pse.PopulatePhotoListFromAlbumImageList(list, new uint[] { 10 });
+
+            Call(form, "btnUploadSelected_Click", form, EventArgs.Empty);
+            Assert.Equal(2, server.Items.Count);
+            Assert.Equal("Sunset at the beach", server.Items[0].Caption);
+            Assert.Equal("1.jpg", server.Items[0].Title);
             pse.DisconnectFromPSEDB();
         }
 

@@ -4,6 +4,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
 using Pix2Gallery2;
 using Xunit;
 
@@ -105,6 +106,49 @@ namespace Pix2Gallery2.Tests
             Assert.Equal("", g2.GetPicture("7", ".." + Path.DirectorySeparatorChar + ".." + Path.DirectorySeparatorChar + "y.jpg", images["baseurl"] + name));
             g2.CleanupCachedFiles();
             Assert.False(File.Exists(local));
+        }
+
+        [Fact]
+        public void ExistingPicturesLeaveWithTheirCacheWhenAnotherAlbumIsChosen()
+        {
+            Gallery2Interface g2 = Login();
+            string file = SettingsAndImageTests.MakeJpeg(SettingsAndImageTests.TempDir(), "sea.jpg", 300, 200);
+            Assert.True(g2.UploadFileToAlbumEvents("7", "The sea", file, "my-sea.jpg", "", "", false));
+            NameValueCollection images = new NameValueCollection(g2.GetPicturesForAlbum("7"));
+            // A gallery that names its items after their files gives names with hyphens.
+            string cached = g2.GetPicture("7", "my-sea.jpg", images["baseurl"] + images["image.name.1"]);
+
+            // The window opens on a saved gallery, so it asks for none.
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", SettingsAndImageTests.TempDir());
+            Pix2Gallery2Settings settings = new Pix2Gallery2Settings();
+            Gallery2Url gallery = new Gallery2Url();
+            gallery.m_GalleryTitle = "Home";
+            settings.Gallery2Urls.Add(gallery);
+            settings.DefaultGalleryUrl = "Home";
+            settings.SaveAppSettings();
+            UploadForm form = new UploadForm();
+            CatalogTests.SetField(form, "G2int", g2);
+            CatalogTests.Call(form, "AddFileToListView", file);
+            CatalogTests.Call(form, "AddFileToListView", "my-sea", "<Existing>my-sea.jpg</Existing>", cached, "The sea", true, false);
+            CatalogTests.SetField(form, "downloadedExisting", true);
+            ListView list = CatalogTests.GetField<ListView>(form, "listViewPix");
+            TextBox caption = CatalogTests.GetField<TextBox>(form, "textBoxCaption");
+
+            // A cancelled in-place edit gives a null label and keeps the caption.
+            form.Show();
+            list.Items[0].Selected = true;
+            caption.Text = "Sunset";
+            CatalogTests.Call(form, "listViewPix_AfterLabelEdit", list, new LabelEditEventArgs(0));
+            Assert.Equal("Sunset", list.Items[0].Text);
+
+            TreeView albums = CatalogTests.GetField<TreeView>(form, "treeViewAlbums");
+            albums.Nodes.Add("8", "Trips");
+            albums.SelectedNode = albums.Nodes[0];
+            CatalogTests.Call(form, "treeViewAlbums_AfterSelect", albums, new TreeViewEventArgs(albums.Nodes[0]));
+            Assert.Single(list.Items);
+            Assert.Equal("Sunset", list.Items[0].Text);
+            Assert.False(File.Exists(cached));
+            form.Close();
         }
 
         [Fact]

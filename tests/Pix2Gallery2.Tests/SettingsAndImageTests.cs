@@ -72,7 +72,15 @@ namespace Pix2Gallery2.Tests
             Assert.Single(loaded.Gallery2Urls);
             Assert.Equal("http://127.0.0.1:1/gallery2", loaded.Gallery2Urls[0].m_GalleryUrl);
             Assert.Equal("secret", loaded.Gallery2Urls[0].m_GalleryPassword);
+            Assert.DoesNotContain("secret", File.ReadAllText(Path.Combine(configDir, "Pix2Gallery2.config")));
             Assert.Empty(loaded.PseField2Gallery2Fields);
+
+            // A long-form option changed on its own is saved too.
+            loaded.UseLongSummaries = true;
+            loaded.SaveAppSettings();
+            Pix2Gallery2Settings reloaded = new Pix2Gallery2Settings();
+            reloaded.LoadAppSettings();
+            Assert.True(reloaded.UseLongSummaries);
         }
 
         [Fact]
